@@ -1,0 +1,25 @@
+namespace AppodealAds.Unity.Common
+{
+    public interface IBannerAdListener
+    {
+        void onBannerLoaded(bool isPrecache);
+        void onBannerFailedToLoad();
+        void onBannerShown();
+        void onBannerClicked();
+    }
+
+    public interface INonSkippableVideoAdListener
+    {
+        void onNonSkippableVideoLoaded();
+        void onNonSkippableVideoFailedToLoad();
+        void onNonSkippableVideoShown();
+        void onNonSkippableVideoFinished();
+        void onNonSkippableVideoClosed(bool finished);
+    }
+
+    public interface IPermissionGrantedListener
+    {
+        void writeExternalStorageResponse(int result);
+        void accessCoarseLocationResponse(int result);
+    }
+}

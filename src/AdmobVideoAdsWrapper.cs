@@ -17,6 +17,15 @@ namespace AppodealAds.Unity.Common
         void onNonSkippableVideoClosed(bool finished);
     }
 
+    public interface IRewardedVideoAdListener
+    {
+        void onRewardedVideoLoaded();
+        void onRewardedVideoFailedToLoad();
+        void onRewardedVideoShown();
+        void onRewardedVideoFinished(int amount, string name);
+        void onRewardedVideoClosed(bool finished);
+    }
+
     public interface IPermissionGrantedListener
     {
         void writeExternalStorageResponse(int result);

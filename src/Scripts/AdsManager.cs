@@ -195,9 +195,9 @@ public class AdsManager : MonoBehaviour, IRewardedVideoAdListener, AdsPlacement
     {
         if (Appodeal.isLoaded(Appodeal.REWARDED_VIDEO))
         {
-            Appodeal.show(Appodeal.REWARDED_VIDEO);
             rewardAmount = reward;
             rewardAmountType = rewardType;
+            Appodeal.show(Appodeal.REWARDED_VIDEO);
         }
     }
 

@@ -9,6 +9,7 @@ public class inAap : MonoBehaviour {
     {
         if (AdsManager.Instance)
         {
+            AdsManager.Instance.OnPurchaseSucceedCallBack -= AdsManager_Instance_OnPurchaseSucceedCallBack;
             AdsManager.Instance.OnPurchaseSucceedCallBack += AdsManager_Instance_OnPurchaseSucceedCallBack;
             AdsManager.Instance.PurchaseProduct(sku);
         }

@@ -98,7 +98,7 @@ public class AdsManager : MonoBehaviour, IRewardedVideoAdListener, AdsPlacement
 
         if (!_isInitialized)
         {
-            InitilaizeOpenIAB();
+            InitializeOpenIAB();
             _isInitialized = true;
         }
 
@@ -111,7 +111,7 @@ public class AdsManager : MonoBehaviour, IRewardedVideoAdListener, AdsPlacement
         Appodeal.setRewardedVideoCallbacks(this);
     }
 
-    void InitilaizeOpenIAB()
+    void InitializeOpenIAB()
     {
         string key = base64Key;
         string key2 = base64Key;
